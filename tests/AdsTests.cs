@@ -15,6 +15,7 @@ public class AdsTests
 		Advertisement.result = ShowResult.Finished;
 		DBManager.instance = new DBManager ();
 		DBManager.purchased.Clear ();
+		DBManager.funds.Clear ();
 	}
 
 	static string Run (Action run)
