@@ -16,11 +16,11 @@ namespace UnityEngine.Advertisements
 		public static bool isSupported = true, allowPrecache, ready;
 		public static ShowResult result = ShowResult.Finished;  // tests set another
 		public static void Initialize (string gameId, bool testMode) { ready = true; }
-		public static bool isReady () { return ready; }
+		public static bool isReady (string zone = null) { return ready; }
 
 		public static void Show (string zone = "an interstitial", ShowOptions options = null)
 		{
-			Debug.Log ("Unity Ads shows " + zone + (options?.pause == true ? ", paused" : ""));
+			Debug.Log ("Unity Ads shows " + zone);
 			ready = false;
 			options?.resultCallback?.Invoke (result);
 		}

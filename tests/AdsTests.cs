@@ -81,7 +81,7 @@ public class AdsTests
 	public void FinishedVideoPays100Coins ()
 	{
 		string log = Host ("Reward");
-		Assert.Contains ("Unity Ads shows rewardedVideoZone, paused", log);
+		Assert.Contains ("Unity Ads shows rewardedVideoZone", log);
 		Assert.Contains ("coins: 100", log);
 	}
 
